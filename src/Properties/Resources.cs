@@ -287,7 +287,7 @@ namespace PsyPlay3505.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Forward.gif.
+        ///   Looks up a localized string similar to Next.gif.
         /// </summary>
         internal static string NextImage {
             get {
@@ -344,11 +344,9 @@ namespace PsyPlay3505.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Back.gif.
+        ///   Looks up a localized string similar to Play.gif.
         /// </summary>
         internal static string PlayImage {
-            // The stored file name for this key may not match the play image; the value comes from
-            // the resource file, not from this name.
             get {
                 return ResourceManager.GetString("PlayImage", resourceCulture);
             }
@@ -365,7 +363,7 @@ namespace PsyPlay3505.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Back.gif.
+        ///   Looks up a localized string similar to Previous.gif.
         /// </summary>
         internal static string PreviousImage {
             get {
