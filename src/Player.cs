@@ -320,7 +320,6 @@ namespace PsyPlay3505
             this.mainMenu.Size = new Size(293, 24);
             this.mainMenu.TabIndex = 0;
             this.mainMenu.Text = "mainMenu";
-            this.mainMenu.Click += new EventHandler(this.BalanceLeft);
             // 
             // fileToolStripMenuItem
             // 
@@ -1916,9 +1915,9 @@ namespace PsyPlay3505
         {
             int displayMinutes = (int)doubleToTime;
             string displayString = "";
-            // Hours appear only when the time is over 3600 seconds. For example, 3725 gives
-            // "01:02:05", while 3600 itself gives "60:00".
-            if (displayMinutes > 3600)
+            // Hours appear from 3600 seconds on. For example, 3725 gives "01:02:05" and 3600 gives
+            // "01:00:00".
+            if (displayMinutes >= 3600)
             {
                 displayString = (displayMinutes / 3600).ToString("00", CultureInfo.CurrentCulture) + ":";
                 displayMinutes -= (int)(displayMinutes / 3600) * 3600;
