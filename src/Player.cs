@@ -2100,10 +2100,14 @@ namespace PsyPlay3505
             int j = indexToPlay;
             LaunchMedia(Properties.Settings.Default.Playlist[j]);
             // Only the played row stays selected, so a later Play without a new selection starts
-            // this item again.
+            // this item again. A file that failed to load has left the playlist, and when it was
+            // the last row there is no row j to select.
             playlist.SelectedItems.Clear();
-            playlist.SelectedIndices.Add(j);
-            playlist.SelectedItems[0].EnsureVisible();
+            if (j < playlist.Items.Count)
+            {
+                playlist.SelectedIndices.Add(j);
+                playlist.SelectedItems[0].EnsureVisible();
+            }
         }
     }
 }
