@@ -59,6 +59,26 @@ public abstract class Ui : IDisposable
         return player;
     }
 
+    /// <summary>
+    /// A started Player whose saved playlist holds these files.
+    /// </summary>
+    protected Player PlayerWith(params string[] playlist)
+    {
+        Settings.Default.Playlist = new System.Collections.Specialized.StringCollection();
+        Settings.Default.Playlist.AddRange(playlist);
+        return StartPlayer();
+    }
+
+    /// <summary>
+    /// Selects only this row of the list.
+    /// </summary>
+    protected static void Select(ListView view, params int[] rows)
+    {
+        view.SelectedItems.Clear();
+        foreach (int row in rows)
+            view.Items[row].Selected = true;
+    }
+
     protected static T Get<T>(object owner, string field)
     {
         return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
