@@ -167,6 +167,9 @@ namespace PsyPlay3505
             Macros.AddAcceptedExtension(".mp3");
             Macros.AddAcceptedExtension(".wav");
             Macros.AddAcceptedExtension(".wma");
+            // Saved at once, so that a Reload, as when Preferences is cancelled, finds the
+            // collections made above instead of nulls.
+            Properties.Settings.Default.Save();
 
             // The library dialog lives for the whole session, so its events are wired once here.
             MediaLibraryDialog.MediaList.ItemDrag += new ItemDragEventHandler(MediaLibraryDrag);
