@@ -102,18 +102,24 @@ public abstract class Ui : IDisposable
         }, answers);
     }
 
+    static int depth;
+    static readonly HashSet<Form> seen = new HashSet<Form>();
+
     /// <summary>
-    /// Runs the action; each modal form that opens meanwhile is handed to the next answer in turn.
-    /// The text of each message box is kept in Messages.
+    /// Runs the action; each modal form that opens meanwhile is handed to the next answer in turn,
+    /// by the innermost Run only. The text of each message box is kept in Messages. A failed
+    /// answer closes its form and is thrown once the action is done.
     /// </summary>
     protected void Run(Action action, params Action<Form>[] answers)
     {
-        int next = 0;
-        HashSet<Form> seen = new HashSet<Form>();
+        int next = 0, level = ++depth;
+        Exception failure = null;
         Timer timer = new Timer();
         timer.Interval = 50;
         timer.Tick += delegate
         {
+            if (level != depth)
+                return;
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!form.Modal || !form.Visible || seen.Contains(form))
@@ -122,9 +128,17 @@ public abstract class Ui : IDisposable
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text != null)
                     Messages.Add((string)text.GetValue(form));
-                if (next >= answers.Length)
-                    throw new InvalidOperationException("Unexpected dialog: " + form.Text);
-                answers[next++](form);
+                try
+                {
+                    if (next >= answers.Length)
+                        throw new InvalidOperationException("Unexpected dialog: " + form.Text + " " + (text == null ? "" : text.GetValue(form)) + " after " + string.Join("|", Messages));
+                    answers[next++](form);
+                }
+                catch (Exception ex)
+                {
+                    failure = failure ?? ex;
+                    form.Close();
+                }
             }
         };
         timer.Start();
@@ -135,9 +149,41 @@ public abstract class Ui : IDisposable
         finally
         {
             timer.Dispose();
+            depth--;
         }
+        if (failure != null)
+            throw new InvalidOperationException("A dialog's answer failed.", failure);
         if (next != answers.Length)
             throw new InvalidOperationException(next + " of " + answers.Length + " dialogs opened.");
+    }
+
+    /// <summary>
+    /// Types text into a dialog's text box and presses a key there, as Enter or Escape.
+    /// </summary>
+    protected static Action<Form> Typed(string text, Keys key)
+    {
+        return form =>
+        {
+            Controls(form).OfType<TextBox>().First().Text = text;
+            Call(form, "ProcessDialogKey", key);
+        };
+    }
+
+    /// <summary>
+    /// The drag data and place of a drop on a row of the list, or below its rows for -1.
+    /// </summary>
+    protected static DragEventArgs Drop(object data, ListView view, int row)
+    {
+        System.Drawing.Point point = row < 0
+            ? new System.Drawing.Point(5, view.ClientSize.Height - 3)
+            : new System.Drawing.Point(view.Items[row].Bounds.X + 5, view.Items[row].Bounds.Y + 3);
+        point = view.PointToScreen(point);
+        return new DragEventArgs(data as IDataObject ?? new DataObject(data), 0, point.X, point.Y, DragDropEffects.Copy, DragDropEffects.Copy);
+    }
+
+    protected static DragEventArgs DropFiles(ListView view, int row, params string[] paths)
+    {
+        return Drop(new DataObject(DataFormats.FileDrop, paths), view, row);
     }
 
     /// <summary>
@@ -149,15 +195,16 @@ public abstract class Ui : IDisposable
     }
 
     /// <summary>
-    /// Picks a folder in a folder browser and presses OK.
+    /// Picks a folder in a folder browser and closes it with OK. Its tree reaches only the folders
+    /// below the desktop, so the path is handed to the dialog itself.
     /// </summary>
     protected static Action<Form> PickFolder(string path)
     {
         return form =>
         {
-            Control tree = Controls(form).First(c => c.GetType().Name == "FolderBrowserTreeView");
-            tree.GetType().GetProperty("SelectedPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tree, path);
-            Press("OK")(form);
+            object dialog = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            dialog.GetType().GetField("selectedPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, path);
+            form.DialogResult = DialogResult.OK;
         };
     }
 
