@@ -154,6 +154,49 @@ public class PlaybackTests : Ui
     }
 
     [Fact]
+    public void OnlyTheBalanceSliderAndItsMenuItemsMoveTheBalance()
+    {
+        Player player = PlayerWith(Wave("a.wav", 10), Wave("b.wav", 10));
+        Select(Get<ListView>(player, "playlist"), 0);
+        Click(player, "playStripButton");
+        TrackBar balance = Get<TrackBar>(player, "trackBarBalance");
+
+        Call(Get<MenuStrip>(player, "mainMenu"), "OnClick", System.EventArgs.Empty);
+        Click(player, "mediaToolStripMenuItem");
+        Assert.Equal(0, balance.Value);
+
+        balance.Value = 2500;
+        Assert.Equal(2500, Playing(player).Balance);
+        Assert.Equal("Balance: 25%", player.Text);
+        Click(player, "moreRightToolStripMenuItem");
+        Assert.Equal(2600, Playing(player).Balance);
+        Click(player, "centerToolStripMenuItem");
+        Click(player, "moreLeftToolStripMenuItem");
+        Assert.Equal(-100, Playing(player).Balance);
+        balance.Value = -9950;
+        Click(player, "moreLeftToolStripMenuItem");
+        Assert.Equal(-10000, balance.Value);
+
+        Click(player, "nextStripButton");
+        Assert.Equal(-10000, Playing(player).Balance);
+    }
+
+    [Fact]
+    public void TheTitleShowsHoursFromOneHourOn()
+    {
+        Player player = PlayerWith(Wave("long.wav", 3600));
+        Select(Get<ListView>(player, "playlist"), 0);
+        Click(player, "playStripButton");
+        Pump(300);
+        Assert.Equal("(00:00|01:00:00) long", player.Text);
+
+        TrackBar position = Get<TrackBar>(player, "trackBarPosition");
+        Call(player, "LockTitle", position, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        position.Value = 3599;
+        Assert.Equal("(59:59|01:00:00) long", player.Text);
+    }
+
+    [Fact]
     public void TheVideoWindowDrivesThePlayerAndTogglesFullscreen()
     {
         Player player = PlayerWith(Avi("clip.avi", 20));
