@@ -1548,6 +1548,8 @@ namespace PsyPlay3505
 
         private void OpenMediaLibrary(object sender, EventArgs e)
         {
+            // The window is only hidden between showings, so a scan made meanwhile is listed here.
+            MediaLibraryDialog.UpdateListView(null, null);
             MediaLibraryDialog.Show();
         }
 
