@@ -73,7 +73,8 @@ public class DialogTests : Ui
             Click(preferences, "buttonScanMedia", Press("OK"), Press("OK"));
             Press("OK")(preferences);
         });
-        Assert.Equal(new[] { jazz + "/a.mp3" }, Settings.Default.MediaLibrary.Cast<string>());
+        Click(player, "openMediaLibraryToolStripMenuItem");
+        Assert.Equal(new[] { jazz + "/a.mp3" }, Rows(library.MediaList));
 
         Click(library, "selectMediaFoldersToolStripMenuItem", selector =>
         {

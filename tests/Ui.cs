@@ -84,6 +84,11 @@ public abstract class Ui : IDisposable
         return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
     }
 
+    protected static void Set(object owner, string field, object value)
+    {
+        owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, value);
+    }
+
     protected static object Call(object owner, string method, params object[] args)
     {
         return owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).Invoke(owner, args);
