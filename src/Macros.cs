@@ -48,6 +48,10 @@ namespace PsyPlay3505
       formToRepaint.SuspendLayout();
       bool isDefaultSkin = true;
 
+      // Mono saves a setting still at its default as an empty value, so an empty skin read back,
+      // as at a start or after Preferences is cancelled, is the default one.
+      if (Settings.Default.Skin == "") Settings.Default.Skin = Resources.DefaultSkin;
+
       if (Settings.Default.Skin == Resources.DefaultSkin)
       {
         formToRepaint.BackgroundImage = Resources.background;

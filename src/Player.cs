@@ -131,11 +131,6 @@ namespace PsyPlay3505
 
             // Settings collections can be null on first run, so empty ones are created before any
             // code reads them.
-            // Mono saves a setting left at its default as an empty value, so an empty skin is the
-            // default one.
-            if (Properties.Settings.Default.Skin == "")
-                Properties.Settings.Default.Skin = Properties.Resources.DefaultSkin;
-
             if (Properties.Settings.Default.Playlist == null)
                 Properties.Settings.Default.Playlist = new StringCollection();
 
