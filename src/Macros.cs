@@ -32,6 +32,7 @@ namespace PsyPlay3505
   /// 11. The FileFilter function determines whether a path is a valid file type based on extension
   /// 12. The AddAcceptedExtension function adds a user-defined extension to the list of valid extensions
   /// 13. The SelectMediaFolders function shows the media folder selector and optionally scans the folders
+  /// 14. The OpenFolder function hands a folder to the desktop
   /// 
   /// </summary>
   public sealed class Macros
@@ -808,6 +809,22 @@ namespace PsyPlay3505
     public static void AddAcceptedExtension(string extension)
     {
       if (!Settings.Default.AcceptedExtensions.Contains(extension)) Settings.Default.AcceptedExtensions.Add(extension);
+    }
+
+
+
+
+
+    /// <summary>
+    /// Hands a folder to the desktop. Mono's shell execute refuses a folder, so on Unix the folder
+    /// goes to xdg-open itself.
+    /// </summary>
+    public static void OpenFolder(string folder)
+    {
+      if (Environment.OSVersion.Platform == PlatformID.Unix)
+        System.Diagnostics.Process.Start("xdg-open", "\"" + folder + "\"");
+      else
+        System.Diagnostics.Process.Start(folder);
     }
 
 

@@ -350,7 +350,7 @@ namespace PsyPlay3505 {
     void OpenInExplorer(object sender, EventArgs e) {
       // Column index 2 is the file path column, and only the first selected item is opened.
       if(mediaList.SelectedItems.Count > 0)
-        System.Diagnostics.Process.Start(System.IO.Path.GetDirectoryName(mediaList.SelectedItems[0].SubItems[2].Text));
+        Macros.OpenFolder(System.IO.Path.GetDirectoryName(mediaList.SelectedItems[0].SubItems[2].Text));
     }
 
     /// <summary>

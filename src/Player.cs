@@ -1772,7 +1772,7 @@ namespace PsyPlay3505
         private void OpenItemFolder(object sender, System.EventArgs e)
         {
             if (playlist.SelectedItems.Count > 0)
-                Process.Start(Path.GetDirectoryName(playlist.SelectedItems[0].SubItems[2].Text));
+                Macros.OpenFolder(Path.GetDirectoryName(playlist.SelectedItems[0].SubItems[2].Text));
         }
 
         private void LoopList(object sender, System.EventArgs e)
@@ -1843,7 +1843,7 @@ namespace PsyPlay3505
 
         private void OpenPsyPlayFolder(object sender, System.EventArgs e)
         {
-            Process.Start(Application.StartupPath);
+            Macros.OpenFolder(Application.StartupPath);
         }
 
         private void VisibleState(object sender, EventArgs e)
