@@ -1859,7 +1859,12 @@ namespace PsyPlay3505
         private void MinimizeState(object sender, EventArgs e)
         {
             if (WindowState == FormWindowState.Minimized && Properties.Settings.Default.MinimizeToTray)
+            {
+                // Restored before it is hidden, so that showing it again does not raise SizeChanged
+                // while still minimized and hide it once more.
+                WindowState = FormWindowState.Normal;
                 Hide();
+            }
         }
 
         private void ForceClose(object sender, EventArgs e)
