@@ -162,9 +162,6 @@ namespace PsyPlay3505
             Macros.AddAcceptedExtension(".mp3");
             Macros.AddAcceptedExtension(".wav");
             Macros.AddAcceptedExtension(".wma");
-            // Saved at once, so that a Reload, as when Preferences is cancelled, finds the
-            // collections made above instead of nulls.
-            Properties.Settings.Default.Save();
 
             // The library dialog lives for the whole session, so its events are wired once here.
             MediaLibraryDialog.MediaList.ItemDrag += new ItemDragEventHandler(MediaLibraryDrag);
@@ -1526,6 +1523,9 @@ namespace PsyPlay3505
 
         private void OpenPreferences(object sender, EventArgs e)
         {
+            // Saved first, so that the Reload below goes back to the settings as they were when the
+            // dialog opened, with the playlist and collections made since the last save.
+            Properties.Settings.Default.Save();
             Preferences prefForm = new Preferences();
             Macros.RepaintForm(prefForm);
             if (prefForm.ShowDialog() == DialogResult.OK)
