@@ -59,8 +59,10 @@ public class PreferencesTests : Ui
     [Fact]
     public void CancelThrowsTheChangesAwayAndDefaultSettingsResetsAfterItsWarning()
     {
-        string a = Wave("a.wav", 1);
+        string a = Wave("a.wav", 1), b = Wave("b.wav", 1);
         Player player = PlayerWith(a);
+        ListView playlist = Get<ListView>(player, "playlist");
+        Call(player, "DragDropPlaylist", playlist, DropFiles(playlist, -1, b));
         Click(player, "preferencesToolStripMenuItem", preferences =>
         {
             Click(preferences, "checkBoxLoopPlaylist");
@@ -69,7 +71,7 @@ public class PreferencesTests : Ui
         });
         Assert.True(Settings.Default.LoopList);
         Assert.True(Get<TrackBar>(player, "trackBarPosition").Visible);
-        Assert.Equal(new[] { a }, Rows(Get<ListView>(player, "playlist")));
+        Assert.Equal(new[] { a, b }, Rows(playlist));
 
         Settings.Default.ShowPosition = false;
         Click(player, "preferencesToolStripMenuItem", preferences =>
@@ -79,7 +81,7 @@ public class PreferencesTests : Ui
             Press("OK")(preferences);
         });
         Assert.Empty(Settings.Default.Playlist);
-        Assert.Empty(Rows(Get<ListView>(player, "playlist")));
+        Assert.Empty(Rows(playlist));
         Assert.True(Get<TrackBar>(player, "trackBarPosition").Visible);
         Assert.True(Settings.Default.ShowTrayIcon && Settings.Default.MinimizeToTray && !Settings.Default.CloseToTray);
     }

@@ -55,6 +55,8 @@ public abstract class Ui : IDisposable
         Run(() => player = new Player(), answers);
         player.Show();
         forms.Add(player);
+        forms.Add(Get<Form>(player, "videoDisplay"));
+        forms.Add(Get<Form>(player, "MediaLibraryDialog"));
         Pump(50);
         return player;
     }
