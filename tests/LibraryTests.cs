@@ -52,7 +52,7 @@ public class LibraryTests : Ui
     }
 
     [Fact]
-    public void RemovingAsksFirstClosingHidesAndPlayedFilesCanBeAdded()
+    public void RemovingAndClearingAskFirstClosingHidesAndPlayedFilesCanBeAdded()
     {
         string a = Wave("a.wav", 1), b = Wave("b.wav", 1);
         Settings.Default.MediaLibrary = new StringCollection { a };
@@ -76,5 +76,11 @@ public class LibraryTests : Ui
         Select(Get<ListView>(player, "playlist"), 0);
         Click(player, "playStripButton");
         Assert.Equal(new[] { b }, Rows(library.MediaList));
+
+        Click(library, "clearMediaLibraryToolStripMenuItem", Press("Cancel"));
+        Assert.Equal(new[] { b }, Rows(library.MediaList));
+        Click(library, "clearMediaLibraryToolStripMenuItem", Press("OK"));
+        Assert.Empty(Rows(library.MediaList));
+        Assert.Equal("Media Library (0 items)", library.Text);
     }
 }
