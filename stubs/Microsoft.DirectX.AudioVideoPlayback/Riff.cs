@@ -26,7 +26,10 @@ namespace Microsoft.DirectX.AudioVideoPlayback
         /// </summary>
         internal static int Find(byte[] data, string id)
         {
-            return Find(data, id, 12, data.Length);
+            int offset = Find(data, id, 12, data.Length);
+            if (offset < 0)
+                throw new InvalidDataException("No " + id + " chunk.");
+            return offset;
         }
 
         static int Find(byte[] data, string id, int start, int end)
@@ -47,8 +50,6 @@ namespace Microsoft.DirectX.AudioVideoPlayback
                 // Chunks are padded to an even size.
                 i += 8 + size + (size & 1);
             }
-            if (start == 12)
-                throw new InvalidDataException("No " + id + " chunk.");
             return -1;
         }
 

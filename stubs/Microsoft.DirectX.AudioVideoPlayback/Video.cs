@@ -7,8 +7,6 @@ namespace Microsoft.DirectX.AudioVideoPlayback
 {
     public class Video : IDisposable
     {
-        bool disposed;
-
         /// <summary>
         /// The length comes from the main AVI header: microseconds per frame times total frames.
         /// </summary>
@@ -34,15 +32,16 @@ namespace Microsoft.DirectX.AudioVideoPlayback
             Audio.Play();
         }
 
+        /// <summary>
+        /// Does nothing after Dispose, as the sound track's Stop does nothing then.
+        /// </summary>
         public void Stop()
         {
-            if (!disposed)
-                Audio.Stop();
+            Audio.Stop();
         }
 
         public void Dispose()
         {
-            disposed = true;
             Audio.Dispose();
         }
     }
