@@ -12,6 +12,17 @@ public class PlaybackTests : Ui
         return Get<Audio>(player, "psyAudio");
     }
 
+    /// <summary>
+    /// A started Player with these files in its playlist, playing the first from the Play button.
+    /// </summary>
+    Player PlayingFirstOf(params string[] playlist)
+    {
+        Player player = PlayerWith(playlist);
+        Select(Get<ListView>(player, "playlist"), 0);
+        Click(player, "playStripButton");
+        return player;
+    }
+
     [Fact]
     public void PlayFollowsAWaveInTheTitleAndOpensTheVideoWindowForAnAvi()
     {
@@ -62,9 +73,7 @@ public class PlaybackTests : Ui
     [Fact]
     public void BackAndForwardStepFiveSecondsWithinTheItemAndTheSliderSeeks()
     {
-        Player player = PlayerWith(Wave("song.wav", 12));
-        Select(Get<ListView>(player, "playlist"), 0);
-        Click(player, "playStripButton");
+        Player player = PlayingFirstOf(Wave("song.wav", 12));
         Click(player, "pauseStripButton");
 
         Click(player, "forwardStripButton");
@@ -125,9 +134,7 @@ public class PlaybackTests : Ui
     [Fact]
     public void VolumeAndMuteReachThePlayingItemAndTheNextOne()
     {
-        Player player = PlayerWith(Wave("a.wav", 10), Wave("b.wav", 10));
-        Select(Get<ListView>(player, "playlist"), 0);
-        Click(player, "playStripButton");
+        Player player = PlayingFirstOf(Wave("a.wav", 10), Wave("b.wav", 10));
         TrackBar volume = Get<TrackBar>(player, "trackBarVolume");
 
         volume.Value = -400;
@@ -156,9 +163,7 @@ public class PlaybackTests : Ui
     [Fact]
     public void OnlyTheBalanceSliderAndItsMenuItemsMoveTheBalance()
     {
-        Player player = PlayerWith(Wave("a.wav", 10), Wave("b.wav", 10));
-        Select(Get<ListView>(player, "playlist"), 0);
-        Click(player, "playStripButton");
+        Player player = PlayingFirstOf(Wave("a.wav", 10), Wave("b.wav", 10));
         TrackBar balance = Get<TrackBar>(player, "trackBarBalance");
 
         Call(Get<MenuStrip>(player, "mainMenu"), "OnClick", System.EventArgs.Empty);
@@ -184,9 +189,7 @@ public class PlaybackTests : Ui
     [Fact]
     public void TheTitleShowsHoursFromOneHourOn()
     {
-        Player player = PlayerWith(Wave("long.wav", 3600));
-        Select(Get<ListView>(player, "playlist"), 0);
-        Click(player, "playStripButton");
+        Player player = PlayingFirstOf(Wave("long.wav", 3600));
         Pump(300);
         Assert.Equal("(00:00|01:00:00) long", player.Text);
 
@@ -199,9 +202,7 @@ public class PlaybackTests : Ui
     [Fact]
     public void TheVideoWindowDrivesThePlayerAndTogglesFullscreen()
     {
-        Player player = PlayerWith(Avi("clip.avi", 20));
-        Select(Get<ListView>(player, "playlist"), 0);
-        Click(player, "playStripButton");
+        Player player = PlayingFirstOf(Avi("clip.avi", 20));
         VideoDisplay display = Get<VideoDisplay>(player, "videoDisplay");
         Video video = Get<Video>(player, "psyVideo");
 

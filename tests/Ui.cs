@@ -101,7 +101,7 @@ public abstract class Ui : IDisposable
     /// </summary>
     protected void Click(object owner, string field, params Action<Form>[] answers)
     {
-        object control = owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        object control = Get<object>(owner, field);
         Run(() =>
         {
             if (control is ToolStripItem) ((ToolStripItem)control).PerformClick();
