@@ -1299,15 +1299,17 @@ namespace PsyPlay3505
 
         private void DragOverPlaylist(object sender, DragEventArgs e)
         {
-            // Only the last format in the list decides the final Effect, because each pass through
-            // the loop overwrites it.
+            // The first accepted format decides the Effect; later ones are not looked at.
             for (int i = e.Data.GetFormats().Length - 1, j = 0; j <= i; j++)
             {
                 if (e.Data.GetFormats()[j].Equals(
                     "System.Windows.Forms.ListView+SelectedListViewItemCollection")
                     || e.Data.GetFormats()[j].Equals("FileDrop")
                     || e.Data.GetFormats()[j].Equals("FileName"))
+                {
                     e.Effect = DragDropEffects.Copy;
+                    break;
+                }
                 else
                     e.Effect = DragDropEffects.None;
             }

@@ -42,6 +42,13 @@ public class PlaylistTests : Ui
         string a = Wave("a.wav", 1), b = Wave("b.wav", 1), c = Wave("c.wav", 1), folderFile = Wave("more/d.wav", 1);
         Player player = PlayerWith(a, b);
         ListView playlist = Get<ListView>(player, "playlist");
+        // A file manager's drop reaches a Mono program offering these formats in this order.
+        DataObject fromDesktop = new DataObject();
+        foreach (string format in new[] { "FileDrop", "FileName", "FileNameW" })
+            fromDesktop.SetData(format, new[] { c });
+        DragEventArgs over = Drop(fromDesktop, playlist, -1);
+        Call(player, "DragOverPlaylist", playlist, over);
+        Assert.Equal(DragDropEffects.Copy, over.Effect);
 
         Call(player, "DragDropPlaylist", playlist, DropFiles(playlist, -1, c, File("notes.txt")));
         Assert.Equal(new[] { a, b, c }, Rows(playlist));
