@@ -1376,13 +1376,13 @@ namespace PsyPlay3505
                                 return;
                         }
                         // Moving upward reverses the order so that repeated inserts at the same
-                        // index keep the items' original order. Moving downward inserts after the
-                        // target row instead.
+                        // index keep the items' original order. Moving downward onto a row inserts
+                        // after that row instead; below the rows, the end is already past them all.
                         if (playlist.SelectedItems[0].Index > dropIndex)
                         {
                             playlistDragItems.Reverse();
                         }
-                        else
+                        else if (dragToItem != null)
                         {
                             if (playIndex > dropIndex)
                                 playIndex++;

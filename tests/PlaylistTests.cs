@@ -74,6 +74,11 @@ public class PlaylistTests : Ui
         Select(playlist, 0);
         Call(player, "DragDropPlaylist", playlist, Drop(playlist.SelectedItems, playlist, 2));
         Assert.Equal(new[] { b, c, d, a }, Rows(playlist));
+        Select(playlist, 0);
+        Call(player, "DragDropPlaylist", playlist, Drop(playlist.SelectedItems, playlist, -1));
+        Assert.Equal(new[] { c, d, a, b }, Rows(playlist));
+        Assert.Equal(new[] { c, d, a, b }, Settings.Default.Playlist.Cast<string>());
+        Assert.Equal(new[] { 3 }, playlist.SelectedIndices.Cast<int>());
 
         Click(player, "sortStripButton");
         Assert.Equal(new[] { a, b, c, d }, Rows(playlist));
