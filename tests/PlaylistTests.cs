@@ -22,7 +22,7 @@ public class PlaylistTests : Ui
             filter = ((FileDialog)Get<object>(dialog, "owner")).Filter;
             PickFiles(a, b, text)(dialog);
         });
-        Assert.Equal("Media Files|*.avi;*.wmv;*.mov;*.mpg;*.mp3;*.wav;*.wma", filter);
+        Assert.Equal("Media Files|*.avi;*.mov;*.mp3;*.mpg;*.wav;*.wma;*.wmv", filter);
         Assert.Equal(new[] { a, b }, Rows(playlist));
 
         Run(() => Call(player, "OpenSwitch", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)), PickFolder(album));

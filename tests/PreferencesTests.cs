@@ -84,6 +84,13 @@ public class PreferencesTests : Ui
         Assert.Empty(Rows(playlist));
         Assert.True(Get<TrackBar>(player, "trackBarPosition").Visible);
         Assert.True(Settings.Default.ShowTrayIcon && Settings.Default.MinimizeToTray && !Settings.Default.CloseToTray);
+        string filter = null;
+        Click(player, "openFileToolStripMenuItem", dialog =>
+        {
+            filter = ((FileDialog)Get<object>(dialog, "owner")).Filter;
+            Press("Cancel")(dialog);
+        });
+        Assert.Equal("Media Files|*.avi;*.mov;*.mp3;*.mpg;*.wav;*.wma;*.wmv", filter);
     }
 
     string Skin(string name, params string[] leftOut)

@@ -385,6 +385,7 @@ namespace PsyPlay3505.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">\r\n  <string>.avi</string>\r\n  <string>.mov</string>\r\n  <string>.mp3</string>\r\n  <string>.mpg</string>\r\n  <string>.wav</string>\r\n  <string>.wma</string>\r\n  <string>.wmv</string>\r\n</ArrayOfString>")]
         public global::System.Collections.Specialized.StringCollection AcceptedExtensions {
             get {
                 return ((global::System.Collections.Specialized.StringCollection)(this["AcceptedExtensions"]));
