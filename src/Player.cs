@@ -1243,7 +1243,11 @@ namespace PsyPlay3505
                     this.Hide();
                 }
                 else
+                {
                     StopItem(null, null);
+                    // A tray icon left showing keeps Mono's process running once the window closes.
+                    psyTray.Visible = false;
+                }
         }
 
         private void PlaylistKeyPress(object sender, PreviewKeyDownEventArgs e)

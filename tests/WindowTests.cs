@@ -41,6 +41,7 @@ public class WindowTests : Ui
         player.Close();
         Assert.True(player.IsDisposed);
         Assert.Null(Get<object>(player, "psyAudio"));
+        Assert.False(Get<NotifyIcon>(player, "psyTray").Visible);
     }
 
     [Fact]
