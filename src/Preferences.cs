@@ -109,9 +109,15 @@ namespace PsyPlay3505 {
                 String skinFolder = Properties.Settings.Default.SkinFolders[comboBoxSkins.SelectedIndex - 1];
 
                 // Answering Yes deletes the folder and everything under it before the reference is
-                // dropped. If the delete throws, the reference stays in SkinFolders.
+                // dropped. If the delete fails, its error is shown and the reference stays in
+                // SkinFolders.
                 if (MessageBox.Show("Do you want to delete the folder as well as the reference?", "Skins", MessageBoxButtons.YesNo, MessageBoxIcon.Error, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
-                    Directory.Delete(skinFolder, true);
+                    try {
+                        Directory.Delete(skinFolder, true);
+                    } catch (Exception ex) {
+                        MessageBox.Show(ex.Message, "Skins", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return;
+                    }
 
                 Properties.Settings.Default.SkinFolders.Remove(skinFolder);
                 UpdateSkinBox();

@@ -106,9 +106,9 @@ public class PreferencesTests : Ui
     }
 
     [Fact]
-    public void ASkinFolderIsCheckedAddedChosenAndRemoved()
+    public void ASkinFolderIsCheckedAddedChosenAndRemovedAndAFailedDeleteIsShown()
     {
-        string dark = Skin("dark"), broken = Skin("broken", "Stop");
+        string dark = Skin("dark"), broken = Skin("broken", "Stop"), gone = Skin("gone");
         Player player = StartPlayer();
         Click(player, "preferencesToolStripMenuItem", preferences =>
         {
@@ -139,8 +139,15 @@ public class PreferencesTests : Ui
             Click(preferences, "buttonAddSkin", PickFolder(dark), Press("OK"));
             Get<ComboBox>(preferences, "comboBoxSkins").SelectedIndex = 1;
             Click(preferences, "buttonRemoveSkin", Press("Yes"));
+            Click(preferences, "buttonAddSkin", PickFolder(gone), Press("OK"));
+            Directory.Delete(gone, true);
+            Get<ComboBox>(preferences, "comboBoxSkins").SelectedIndex = 1;
+            Click(preferences, "buttonRemoveSkin", Press("Yes"), Press("OK"));
+            Assert.Equal(new[] { gone }, Settings.Default.SkinFolders.Cast<string>());
+            Click(preferences, "buttonRemoveSkin", Press("No"));
             Press("OK")(preferences);
         });
+        Assert.Contains(Messages, message => message.Contains(gone));
         Assert.Empty(Settings.Default.SkinFolders);
         Assert.False(Directory.Exists(dark));
         Assert.Equal(Color.SkyBlue, player.BackColor);
