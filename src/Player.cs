@@ -1344,13 +1344,15 @@ namespace PsyPlay3505
                     mediaDragItems.Add(selectedItem.SubItems[2].Text);
                 foreach (string mediaFileName in mediaDragItems)
                 {
-                    // Inserting before the playing item shifts it down one row, so playIndex is
-                    // moved with it to keep pointing at the same file.
+                    // Inserting at or before the playing item shifts it down one row, so playIndex
+                    // is moved with it to keep pointing at the same file, and each later item lands
+                    // after the earlier ones.
                     if (dropIndex < Properties.Settings.Default.Playlist.Count)
                     {
-                        if (playIndex > dropIndex)
+                        if (playIndex >= dropIndex)
                             playIndex++;
                         Macros.InsertPlaylistFilter(dropIndex, mediaFileName);
+                        dropIndex++;
                     }
                     else
                     {

@@ -13,7 +13,7 @@ public class LibraryTests : Ui
     {
         string live = Wave("Rock Live.wav", 1), studio = Wave("rock studio.wav", 1), jazz = Wave("jazz live.mp3", 1);
         Settings.Default.MediaLibrary = new StringCollection { jazz, live, studio };
-        string first = Wave("first.wav", 1);
+        string first = Wave("first.wav", 60);
         Player player = PlayerWith(first);
         ListView playlist = Get<ListView>(player, "playlist");
         MediaLibrary library = Get<MediaLibrary>(player, "MediaLibraryDialog");
@@ -38,12 +38,15 @@ public class LibraryTests : Ui
         Call(library.MediaList, "OnDoubleClick", System.EventArgs.Empty);
         Assert.Equal(new[] { first, jazz, studio }, Rows(playlist));
 
-        Select(library.MediaList, 1);
+        Select(playlist, 0);
+        Click(player, "playStripButton");
+        Select(library.MediaList, 0, 1);
         Set(player, "mediaDrag", true);
         Call(player, "DragDropPlaylist", playlist, Drop(library.MediaList.SelectedItems, playlist, 0));
-        Assert.Equal(new[] { live, first, jazz, studio }, Rows(playlist));
+        Assert.Equal(new[] { jazz, live, first, studio }, Rows(playlist));
+        Assert.Equal(first, playlist.SelectedItems[0].SubItems[2].Text);
 
-        Select(playlist, 1);
+        Select(playlist, 2);
         Set(player, "playlistDrag", true);
         Call(player, "MediaLibraryDrop", library.MediaList, Drop(playlist.SelectedItems, library.MediaList, -1));
         string added = Wave("new/added.wav", 1);
