@@ -180,7 +180,11 @@ namespace PsyPlay3505
             Macros.UpdateListView(playlist);
             Size = Properties.Settings.Default.PlayerSize;
             checkBoxMute.Checked = Properties.Settings.Default.Muted;
+            // Restoring the volume raises DisplayVolume, which clears the mute, so the saved mute
+            // is put back after it.
+            bool muted = Properties.Settings.Default.Muted;
             trackBarVolume.Value = Properties.Settings.Default.Volume;
+            Properties.Settings.Default.Muted = muted;
             fileNameHeader.Width = Properties.Settings.Default.FileNameWidth;
             fileExtensionHeader.Width = Properties.Settings.Default.ExtensionWidth;
             filePathHeader.Width = Properties.Settings.Default.FilePathWidth;

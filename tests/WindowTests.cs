@@ -45,12 +45,13 @@ public class WindowTests : Ui
     }
 
     [Fact]
-    public void ExitSavesTheWindowSizeColumnWidthsAndVolumeForTheNextStart()
+    public void ExitSavesTheWindowSizeColumnWidthsVolumeAndMuteForTheNextStart()
     {
         Player player = StartPlayer();
         player.Size = new Size(400, 300);
         Get<ColumnHeader>(player, "filePathHeader").Width = 150;
         Get<TrackBar>(player, "trackBarVolume").Value = -800;
+        Click(player, "checkBoxMute");
         Click(player, "exitToolStripMenuItem");
         Assert.True(player.IsDisposed);
         Settings.Default.Reload();
@@ -59,6 +60,7 @@ public class WindowTests : Ui
         Assert.Equal(new Size(400, 300), again.Size);
         Assert.Equal(150, Get<ColumnHeader>(again, "filePathHeader").Width);
         Assert.Equal(-800, Get<TrackBar>(again, "trackBarVolume").Value);
+        Assert.True(Get<CheckBox>(again, "checkBoxMute").Checked);
     }
 
     [Fact]
