@@ -1668,8 +1668,10 @@ namespace PsyPlay3505
                 else
                 {
                     // At the first item the index stays at 0 unless the playlist loops, so the
-                    // first item simply replays.
-                    if (playIndex > 0) playIndex--;
+                    // first item simply replays. An index left past the end by removed rows steps
+                    // back to the last item.
+                    if (playIndex > 0)
+                        playIndex = Math.Min(playIndex, Properties.Settings.Default.Playlist.Count) - 1;
                     else if (Properties.Settings.Default.LoopList)
                         playIndex = Properties.Settings.Default.Playlist.Count - 1;
                 }
@@ -1772,10 +1774,11 @@ namespace PsyPlay3505
                 }
                 else
                 {
-                    // At the last item the index stays put unless the playlist loops, so the last
-                    // item replays.
+                    // At the last item, or past it once rows are removed, the index goes to the
+                    // last item unless the playlist loops, so the last item replays.
                     if (playIndex < Properties.Settings.Default.Playlist.Count - 1) playIndex++;
                     else if (Properties.Settings.Default.LoopList) playIndex = 0;
+                    else playIndex = Properties.Settings.Default.Playlist.Count - 1;
                 }
                 PlayMediaFromIndex(playIndex);
             }

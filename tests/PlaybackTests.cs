@@ -97,7 +97,7 @@ public class PlaybackTests : Ui
     }
 
     [Fact]
-    public void PreviousAndNextFollowLoopAndShuffleAndTheEndStartsTheNextItem()
+    public void PreviousAndNextFollowLoopAndShuffleAndRemovedRowsAndTheEndStartsTheNextItem()
     {
         string a = Wave("a.wav", 0.3), b = Wave("b.wav", 1.5), c = Wave("c.wav", 10);
         Player player = PlayerWith(a, b, c);
@@ -129,6 +129,21 @@ public class PlaybackTests : Ui
         Pump(1500);
         Assert.Equal(b, Get<string>(player, "playPath"));
         Assert.False(Playing(player).Paused);
+
+        // Rows removed before the playing one leave no row at its old place.
+        Select(playlist, 2);
+        Click(player, "playStripButton");
+        Select(playlist, 0, 1);
+        Click(player, "removeMenuItem");
+        Click(player, "previousStripButton");
+        Assert.Equal(c, Get<string>(player, "playPath"));
+        Call(player, "DragDropPlaylist", playlist, DropFiles(playlist, -1, a));
+        Select(playlist, 1);
+        Click(player, "playStripButton");
+        Select(playlist, 0);
+        Click(player, "removeMenuItem");
+        Click(player, "nextStripButton");
+        Assert.Equal(a, Get<string>(player, "playPath"));
     }
 
     [Fact]
