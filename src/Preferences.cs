@@ -160,8 +160,12 @@ namespace PsyPlay3505 {
                 Properties.Settings.Default.Playlist = new StringCollection();
                 Properties.Settings.Default.SkinFolders = new StringCollection();
 
-                // Passed a null sender, so it is treated as a click on a dependent option, not on
-                // "Show in tray".
+                // The tray boxes are first set from the reset settings, then the call is passed a
+                // null sender, so it is treated as a click on a dependent option, not on "Show in
+                // tray".
+                checkBoxShowTray.Checked = Properties.Settings.Default.ShowTrayIcon;
+                checkBoxMinimizeTray.Checked = Properties.Settings.Default.MinimizeToTray;
+                checkBoxCloseTray.Checked = Properties.Settings.Default.CloseToTray;
                 SetTaskTrayState(null, null);
                 UpdateSkinBox();
             }
@@ -261,6 +265,7 @@ namespace PsyPlay3505 {
                 else MessageBox.Show("An extension must start with a \".\" mark.", "Extensions", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
 
+            box.Dispose();
             UpdateExtensionBox();
         }
 
