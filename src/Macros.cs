@@ -165,8 +165,8 @@ namespace PsyPlay3505
 
     /// <summary>
     /// Accepts either a ToolStripButton, matched by Name, or a ToolStripMenuItem, matched by Text.
-    /// Anything else fails both casts and is ignored silently. A missing skin image file ends the
-    /// attempt for that object.
+    /// Anything else fails both casts and the error is thrown on to the caller. A missing skin image
+    /// file ends the attempt for that object.
     /// </summary>
     public static void SkinObjects(object sender, bool isDefaultSkin)
     {
@@ -338,7 +338,7 @@ namespace PsyPlay3505
         }
         catch (Exception)
         {
-
+          throw;
         }
       }
     }
@@ -402,8 +402,8 @@ namespace PsyPlay3505
 
 
     /// <summary>
-    /// Shuffles in place. j is drawn from 0 to i-1, never i itself, so every pass swaps the element
-    /// at i with a strictly earlier one. An empty or one-item list is left unchanged.
+    /// Shuffles in place. j is drawn from 0 to i, so every pass swaps the element at i with itself
+    /// or an earlier one. An empty or one-item list is left unchanged.
     /// </summary>
     public static void ShuffleArrayList(ArrayList source)
     {
@@ -411,7 +411,7 @@ namespace PsyPlay3505
 
       for (int i = source.Count - 1; i > 0; i--)
       {
-        int j = rand.Next(i);
+        int j = rand.Next(i + 1);
         object item = source[i];
         source[i] = source[j];
         source[j] = item;
@@ -556,6 +556,8 @@ namespace PsyPlay3505
       {
         if (selector.ScanNow) ScanMediaFolders();
       }
+
+      selector.Dispose();
     }
 
 
