@@ -1366,8 +1366,12 @@ namespace PsyPlay3505
                     }
                 }
                 Macros.UpdateListView(playlist);
-                playlist.SelectedIndices.Add(playIndex);
-                playlist.SelectedItems[0].EnsureVisible();
+                // The playing row is selected again, unless removed rows have left no row there.
+                if (playIndex < playlist.Items.Count)
+                {
+                    playlist.SelectedIndices.Add(playIndex);
+                    playlist.SelectedItems[0].EnsureVisible();
+                }
             }
             else
             {

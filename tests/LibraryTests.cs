@@ -52,6 +52,12 @@ public class LibraryTests : Ui
         string added = Wave("new/added.wav", 1);
         Call(library, "MediaDragDrop", library.MediaList, DropFiles(library.MediaList, -1, Path.GetDirectoryName(added), File("skip.txt")));
         Assert.Equal(new[] { first, jazz, added, live, studio }, Rows(library.MediaList));
+
+        Click(player, "clearMenuItem");
+        Select(library.MediaList, 0);
+        Set(player, "mediaDrag", true);
+        Call(player, "DragDropPlaylist", playlist, Drop(library.MediaList.SelectedItems, playlist, -1));
+        Assert.Equal(new[] { first }, Rows(playlist));
     }
 
     [Fact]
