@@ -255,90 +255,83 @@ namespace PsyPlay3505
       }
       catch (Exception)
       {
-        try
+        ToolStripMenuItem item = (ToolStripMenuItem)sender;
+
+        switch (item.Text)
         {
-          ToolStripMenuItem item = (ToolStripMenuItem)sender;
+          case "Previous":
+            if (isDefaultSkin) item.Image = Resources.previous;
+            else item.Image = Image.FromFile(Settings.Default.Skin + Resources.PreviousImage);
+            break;
 
-          switch (item.Text)
+          case "Back":
+            if (isDefaultSkin) item.Image = Resources.back;
+            else item.Image = Image.FromFile(Settings.Default.Skin + Resources.BackImage);
+            break;
+
+          case "Play":
+            if (isDefaultSkin) item.Image = Resources.play;
+            else item.Image = Image.FromFile(Settings.Default.Skin + Resources.PlayImage);
+            break;
+
+          case "Pause":
+            if (isDefaultSkin) item.Image = Resources.pause;
+            else item.Image = Image.FromFile(Settings.Default.Skin + Resources.PauseImage);
+            break;
+
+          case "Stop":
+            if (isDefaultSkin) item.Image = Resources.stop;
+            else item.Image = Image.FromFile(Settings.Default.Skin + Resources.StopImage);
+            break;
+
+          case "Forward":
+            if (isDefaultSkin) item.Image = Resources.forward;
+            else item.Image = Image.FromFile(Settings.Default.Skin + Resources.ForwardImage);
+            break;
+
+          case "Next":
+            if (isDefaultSkin) item.Image = Resources.next;
+            else item.Image = Image.FromFile(Settings.Default.Skin + Resources.NextImage);
+            break;
+
+          case "Sort":
+            if (isDefaultSkin) item.Image = Resources.sort;
+            else item.Image = Image.FromFile(Settings.Default.Skin + Resources.SortImage);
+            break;
+
+          case "Remove":
+            if (isDefaultSkin) item.Image = Resources.remove;
+            else item.Image = Image.FromFile(Settings.Default.Skin + Resources.RemoveImage);
+            break;
+
+          case "Crop":
+            if (isDefaultSkin) item.Image = Resources.crop;
+            else item.Image = Image.FromFile(Settings.Default.Skin + Resources.CropImage);
+            break;
+
+          case "Clear":
+            if (isDefaultSkin) item.Image = Resources.clear;
+            else item.Image = Image.FromFile(Settings.Default.Skin + Resources.ClearImage);
+            break;
+
+          default:
+            break;
+        }
+
+        // Submenus are skinned recursively. Non-menu dropdown entries are skipped.
+        if (item.DropDownItems.Count > 0)
+        {
+          for (int i = 0; i < item.DropDownItems.Count; i++)
           {
-            case "Previous":
-              if (isDefaultSkin) item.Image = Resources.previous;
-              else item.Image = Image.FromFile(Settings.Default.Skin + Resources.PreviousImage);
-              break;
-
-            case "Back":
-              if (isDefaultSkin) item.Image = Resources.back;
-              else item.Image = Image.FromFile(Settings.Default.Skin + Resources.BackImage);
-              break;
-
-            case "Play":
-              if (isDefaultSkin) item.Image = Resources.play;
-              else item.Image = Image.FromFile(Settings.Default.Skin + Resources.PlayImage);
-              break;
-
-            case "Pause":
-              if (isDefaultSkin) item.Image = Resources.pause;
-              else item.Image = Image.FromFile(Settings.Default.Skin + Resources.PauseImage);
-              break;
-
-            case "Stop":
-              if (isDefaultSkin) item.Image = Resources.stop;
-              else item.Image = Image.FromFile(Settings.Default.Skin + Resources.StopImage);
-              break;
-
-            case "Forward":
-              if (isDefaultSkin) item.Image = Resources.forward;
-              else item.Image = Image.FromFile(Settings.Default.Skin + Resources.ForwardImage);
-              break;
-
-            case "Next":
-              if (isDefaultSkin) item.Image = Resources.next;
-              else item.Image = Image.FromFile(Settings.Default.Skin + Resources.NextImage);
-              break;
-
-            case "Sort":
-              if (isDefaultSkin) item.Image = Resources.sort;
-              else item.Image = Image.FromFile(Settings.Default.Skin + Resources.SortImage);
-              break;
-
-            case "Remove":
-              if (isDefaultSkin) item.Image = Resources.remove;
-              else item.Image = Image.FromFile(Settings.Default.Skin + Resources.RemoveImage);
-              break;
-
-            case "Crop":
-              if (isDefaultSkin) item.Image = Resources.crop;
-              else item.Image = Image.FromFile(Settings.Default.Skin + Resources.CropImage);
-              break;
-
-            case "Clear":
-              if (isDefaultSkin) item.Image = Resources.clear;
-              else item.Image = Image.FromFile(Settings.Default.Skin + Resources.ClearImage);
-              break;
-
-            default:
-              break;
-          }
-
-          // Submenus are skinned recursively. Non-menu dropdown entries are skipped.
-          if (item.DropDownItems.Count > 0)
-          {
-            for (int i = 0; i < item.DropDownItems.Count; i++)
+            try
             {
-              try
-              {
-                SkinObjects((ToolStripMenuItem)item.DropDownItems[i], isDefaultSkin);
-              }
-              catch (Exception)
-              {
-                continue;
-              }
+              SkinObjects((ToolStripMenuItem)item.DropDownItems[i], isDefaultSkin);
+            }
+            catch (Exception)
+            {
+              continue;
             }
           }
-        }
-        catch (Exception)
-        {
-          throw;
         }
       }
     }
@@ -452,10 +445,8 @@ namespace PsyPlay3505
       ArrayList toRemove = new ArrayList();
       int fixedCount = 0;
 
-      toRemove.Clear();
-      foreach (string s in Settings.Default.MediaFolders)
+      foreach (string item in Settings.Default.MediaFolders)
       {
-        string item = s;
         if (!Directory.Exists(item))
         {
           toRemove.Add(item);
@@ -465,17 +456,13 @@ namespace PsyPlay3505
 
       if (toRemove.Count > 0)
       {
-        foreach (object s in toRemove)
-        {
-          string item = (string)s;
+        foreach (string item in toRemove)
           Settings.Default.MediaFolders.Remove(item);
-        }
       }
 
       toRemove.Clear();
-      foreach (string s in Settings.Default.MediaLibrary)
+      foreach (string item in Settings.Default.MediaLibrary)
       {
-        string item = s;
         if (!File.Exists(item))
         {
           toRemove.Add(item);
@@ -485,17 +472,13 @@ namespace PsyPlay3505
 
       if (toRemove.Count > 0)
       {
-        foreach (object s in toRemove)
-        {
-          string item = (string)s;
+        foreach (string item in toRemove)
           Settings.Default.MediaLibrary.Remove(item);
-        }
       }
 
       toRemove.Clear();
-      foreach (string s in Settings.Default.Playlist)
+      foreach (string item in Settings.Default.Playlist)
       {
-        string item = s;
         if (!File.Exists(item))
         {
           toRemove.Add(item);
@@ -505,17 +488,13 @@ namespace PsyPlay3505
 
       if (toRemove.Count > 0)
       {
-        foreach (object s in toRemove)
-        {
-          string item = (string)s;
+        foreach (string item in toRemove)
           Settings.Default.Playlist.Remove(item);
-        }
       }
 
       toRemove.Clear();
-      foreach (string s in Settings.Default.SkinFolders)
+      foreach (string item in Settings.Default.SkinFolders)
       {
-        string item = s;
         if (!Directory.Exists(item))
         {
           toRemove.Add(item);
@@ -525,11 +504,8 @@ namespace PsyPlay3505
 
       if (toRemove.Count > 0)
       {
-        foreach (object s in toRemove)
-        {
-          string item = (string)s;
+        foreach (string item in toRemove)
           Settings.Default.SkinFolders.Remove(item);
-        }
       }
 
       if (fixedCount > 0)
@@ -620,10 +596,7 @@ namespace PsyPlay3505
       string[] files = Directory.GetFiles(folderToScan);
 
       for (int i = 0; i < files.Length; i++)
-      {
-        string tester = files[i];
-        FileFilter(tester, source != Settings.Default.Playlist ? Settings.Default.MediaLibrary : source);
-      }
+        FileFilter(files[i], source != Settings.Default.Playlist ? Settings.Default.MediaLibrary : source);
 
       if (Settings.Default.Recurse)
         if (source != Settings.Default.Playlist) RecurseFolder(folderToScan, Settings.Default.MediaLibrary);
@@ -655,10 +628,7 @@ namespace PsyPlay3505
           string[] files = Directory.GetFiles(dir);
 
           for (int j = 0; j < files.Length; j++)
-          {
-            string tester = files[j];
-            FileFilter(tester, source);
-          }
+            FileFilter(files[j], source);
 
           RecurseFolder(dir, source);
         }
@@ -722,10 +692,7 @@ namespace PsyPlay3505
       string[] files = Directory.GetFiles(folderToScan);
 
       for (int i = 0; i < files.Length; i++)
-      {
-        string tester = files[i];
-        InsertPlaylistFilter(indexToApply, tester);
-      }
+        InsertPlaylistFilter(indexToApply, files[i]);
 
       if (Settings.Default.Recurse) InsertRecurseFolder(indexToApply, folderToScan);
     }
@@ -751,10 +718,7 @@ namespace PsyPlay3505
           string[] files = Directory.GetFiles(dir);
 
           for (int j = 0; j < files.Length; j++)
-          {
-            string tester = files[j];
-            InsertPlaylistFilter(indexToApply, tester);
-          }
+            InsertPlaylistFilter(indexToApply, files[j]);
 
           InsertRecurseFolder(indexToApply, dir);
         }
@@ -847,19 +811,13 @@ namespace PsyPlay3505
       switch (source.Name)
       {
         case "playlist":
-          foreach (string s in Settings.Default.Playlist)
-          {
-            string item = s;
+          foreach (string item in Settings.Default.Playlist)
             source.Items.Add(CreateListViewItem(item));
-          }
           break;
 
         case "mediaList":
-          foreach (string s in Settings.Default.MediaLibrary)
-          {
-            string item = s;
+          foreach (string item in Settings.Default.MediaLibrary)
             source.Items.Add(CreateListViewItem(item));
-          }
           break;
 
         default:
