@@ -21,7 +21,7 @@ namespace PsyPlay3505
         MediaLibrary MediaLibraryDialog = new MediaLibrary();
         bool mediaDrag = false;
         bool playlistDrag = false;
-        System.Random randGen = new Random((int)DateTime.Now.Ticks);
+        Random randGen = new Random((int)DateTime.Now.Ticks);
 
         bool isChangingTitle;
         bool isChangingPosition;
@@ -1308,7 +1308,7 @@ namespace PsyPlay3505
         private void DragOverPlaylist(object sender, DragEventArgs e)
         {
             // The first accepted format decides the Effect; later ones are not looked at.
-            for (int i = e.Data.GetFormats().Length - 1, j = 0; j <= i; j++)
+            for (int j = 0; j < e.Data.GetFormats().Length; j++)
             {
                 if (e.Data.GetFormats()[j].Equals(
                     "System.Windows.Forms.ListView+SelectedListViewItemCollection")
@@ -1329,7 +1329,7 @@ namespace PsyPlay3505
             // before the item under the cursor can be found.
             Point p = playlist.PointToClient(new Point(e.X, e.Y));
             ListViewItem dragToItem = playlist.GetItemAt(p.X, p.Y);
-            int dropIndex = Properties.Settings.Default.Playlist.Count;
+            int dropIndex;
             // Dropping on empty space below the rows appends to the end of the playlist.
             if (dragToItem != null)
                 dropIndex = dragToItem.Index;
@@ -1375,7 +1375,7 @@ namespace PsyPlay3505
             }
             else
             {
-                for (int i = e.Data.GetFormats().Length - 1, j = 0; j <= i; j++)
+                for (int j = 0; j < e.Data.GetFormats().Length; j++)
                 {
                     if (e.Data.GetFormats()[j].Equals(
                         "System.Windows.Forms.ListView+SelectedListViewItemCollection"))
@@ -1621,7 +1621,7 @@ namespace PsyPlay3505
             // The slider runs from -4000 to 0 in steps of 40, so it spans 100 steps. For example,
             // a value of -1200 gives 100 - 30 = 70%.
             this.Text = string.Format(CultureInfo.CurrentCulture, "Volume: {0}%",
-                100 - Math.Abs((int)(trackBarVolume.Value / 40)));
+                100 - Math.Abs(trackBarVolume.Value / trackBarVolume.SmallChange));
         }
 
         private void BalanceLeft(object sender, EventArgs e)
@@ -1942,18 +1942,18 @@ namespace PsyPlay3505
 
         private string TimeConversion(double doubleToTime)
         {
-            int displayMinutes = (int)doubleToTime;
+            int displaySeconds = (int)doubleToTime;
             string displayString = "";
             // Hours appear from 3600 seconds on. For example, 3725 gives "01:02:05" and 3600 gives
             // "01:00:00".
-            if (displayMinutes >= 3600)
+            if (displaySeconds >= 3600)
             {
-                displayString = (displayMinutes / 3600).ToString("00", CultureInfo.CurrentCulture) + ":";
-                displayMinutes -= (int)(displayMinutes / 3600) * 3600;
+                displayString = (displaySeconds / 3600).ToString("00", CultureInfo.CurrentCulture) + ":";
+                displaySeconds -= displaySeconds / 3600 * 3600;
             }
-            displayString = displayString + (displayMinutes / 60).ToString("00", CultureInfo.CurrentCulture) + ":";
-            displayMinutes -= (int)(displayMinutes / 60) * 60;
-            displayString += displayMinutes.ToString("00", CultureInfo.CurrentCulture);
+            displayString = displayString + (displaySeconds / 60).ToString("00", CultureInfo.CurrentCulture) + ":";
+            displaySeconds -= displaySeconds / 60 * 60;
+            displayString += displaySeconds.ToString("00", CultureInfo.CurrentCulture);
             return displayString;
         }
 
@@ -2001,8 +2001,7 @@ namespace PsyPlay3505
             // their drag is not overwritten every tick.
             if (!isChangingTitle && !isChangingPosition)
             {
-                if (!isChangingPosition)
-                    trackBarPosition.Value = (int)psyAudio.CurrentPosition;
+                trackBarPosition.Value = (int)psyAudio.CurrentPosition;
                 DisplayTitle();
             }
             // The Ending event only sets a flag, and the next tick acts on it, so looping or
@@ -2121,15 +2120,14 @@ namespace PsyPlay3505
 
         private void PlayMediaFromIndex(int indexToPlay)
         {
-            int j = indexToPlay;
-            LaunchMedia(Properties.Settings.Default.Playlist[j]);
+            LaunchMedia(Properties.Settings.Default.Playlist[indexToPlay]);
             // Only the played row stays selected, so a later Play without a new selection starts
             // this item again. A file that failed to load has left the playlist, and when it was
-            // the last row there is no row j to select.
+            // the last row there is no row indexToPlay to select.
             playlist.SelectedItems.Clear();
-            if (j < playlist.Items.Count)
+            if (indexToPlay < playlist.Items.Count)
             {
-                playlist.SelectedIndices.Add(j);
+                playlist.SelectedIndices.Add(indexToPlay);
                 playlist.SelectedItems[0].EnsureVisible();
             }
         }

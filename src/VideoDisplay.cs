@@ -80,7 +80,7 @@ namespace PsyPlay3505
             if (!this.Visible)
                 this.Show();
             _video = videoMedia;
-            _video.Owner = this.panelVideo as Control;
+            _video.Owner = this.panelVideo;
             // Carries the fullscreen choice over to the next video; NullVideo resets it to false,
             // so this is always false here.
             _video.Fullscreen = fullScreen;
