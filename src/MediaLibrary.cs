@@ -255,23 +255,23 @@ namespace PsyPlay3505 {
 				mediaList.Items.Clear();
 				string vInput = textBoxSearch.Text;
 				string[] vInputs; // keyword candidates
-				bool vBool; // boolean checking if possible keyword gets all of matches or not
-        // Repeated spaces give empty keywords; an empty keyword matches every path, so "rock
-        // live" behaves like "rock live".
+				bool vMatch; // whether the path matches every keyword
+        // Repeated spaces give empty keywords; an empty keyword matches every path, so "rock  live"
+        // (two spaces) behaves like "rock live".
         vInputs = vInput.Split(' '); // seperate keywords by spaces
 
         // compare input keyword and content
         foreach(string vPath in Properties.Settings.Default.MediaLibrary) {
-          vBool = true;
+          vMatch = true;
           foreach(string vKeyword in vInputs) {
             // Once one keyword fails, the remaining keywords are skipped and the path stays
             // rejected.
-            if(vBool == true) {
-              if(vPath.ToLower().Contains(vKeyword.ToLower())) vBool = true;
-              else vBool = false;
+            if(vMatch == true) {
+              if(vPath.ToLower().Contains(vKeyword.ToLower())) vMatch = true;
+              else vMatch = false;
             }
           }
-          if(vBool == true) {
+          if(vMatch == true) {
             mediaList.Items.Add(Macros.CreateListViewItem(vPath));
           }
         }
@@ -329,13 +329,13 @@ namespace PsyPlay3505 {
         // Only file drops are added here; other formats accepted by MediaDragState do nothing on
         // drop.
         if(e.Data.GetFormats()[i].Equals(DataFormats.FileDrop)) {
-          string[] tmpItems = (string[])e.Data.GetData(DataFormats.FileDrop);
-          foreach(string tmpItem in tmpItems) {
+          string[] droppedPaths = (string[])e.Data.GetData(DataFormats.FileDrop);
+          foreach(string droppedPath in droppedPaths) {
             // An item with an extension is taken as a file and filtered; one without is taken as a
             // folder and scanned, so a folder whose name has a dot goes to the file path.
-            if (System.IO.Path.HasExtension(tmpItem))
-              Macros.FileFilter(tmpItem, Properties.Settings.Default.MediaLibrary);
-            else Macros.ScanMediaPath(tmpItem, Properties.Settings.Default.MediaLibrary);
+            if (System.IO.Path.HasExtension(droppedPath))
+              Macros.FileFilter(droppedPath, Properties.Settings.Default.MediaLibrary);
+            else Macros.ScanMediaPath(droppedPath, Properties.Settings.Default.MediaLibrary);
           }
           // The view is reset to the whole library, dropping any search results shown before.
           UpdateListView(null, null);
@@ -361,8 +361,8 @@ namespace PsyPlay3505 {
         if(MessageBox.Show("This will remove the selected entries from the Media Library.\nThis will NOT delete the files from the computer.\nDo you wish to proceed?", "Remove From Library?", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK) {
           // Entries are removed by full path text from column 2; with duplicates allowed, each
           // call removes one matching entry.
-          foreach(ListViewItem tmpItem in mediaList.SelectedItems)
-            Properties.Settings.Default.MediaLibrary.Remove(tmpItem.SubItems[2].Text);
+          foreach(ListViewItem selectedItem in mediaList.SelectedItems)
+            Properties.Settings.Default.MediaLibrary.Remove(selectedItem.SubItems[2].Text);
           // Rerunning the search keeps the current filter while dropping removed rows, or shows
           // the full library when the box is empty.
           SearchMedia(null, null);
