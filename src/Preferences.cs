@@ -66,7 +66,7 @@ namespace PsyPlay3505 {
             // casts to null and acts as "not the show-tray box".
             CheckBox checkBox = (CheckBox)sender;
 
-            // Rule: minimize and close to tray are only allowed while the tray icon is shown.
+            // Minimize and close to tray are only allowed while the tray icon is shown.
             if (checkBoxShowTray.Checked) {
                 Properties.Settings.Default.ShowTrayIcon = true;
                 if (checkBoxMinimizeTray.Checked) Properties.Settings.Default.MinimizeToTray = true; else Properties.Settings.Default.MinimizeToTray = false;
@@ -206,7 +206,7 @@ namespace PsyPlay3505 {
         private void SetControlBarState(object sender, EventArgs e) {
             CheckBox checkBox = (CheckBox)sender;
 
-            // Rule: the bar is shown only while text, images or both are on. Turning the bar on
+            // The bar is shown only while text, images or both are on. Turning the bar on
             // picks images only.
             if (checkBox == checkBoxShowBar) {
                 if (!checkBoxShowBar.Checked) {
